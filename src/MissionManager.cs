@@ -288,11 +288,13 @@ public static class MissionManager
 
 	public static void SaveMissionProgress()  
 	{
-
+		PlayerPrefs.SetInt ("CurrentMission", currentMission);
 	}
 
 	public static void SetupMission(int aMission)   
 	{
+		currentMission = aMission;
+		SaveMissionProgress ();
 	}
 
 	/// <summary>
