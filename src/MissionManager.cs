@@ -298,10 +298,12 @@ public static class MissionManager
 	}
 
 	/// <summary>
-	/// Completion only shows the helicopter and relies on a LevelScripts being in the scene.
+	/// Completion marks the mission done and shows the helicopter; it relies on a LevelScripts
+	/// being in the scene.
 	/// </summary>
 	public static void CompleteMission()
 	{
+		missionData.completed = true;
 		Object.FindObjectOfType<LevelScripts>().HelicopterAppear();
 	}
 
@@ -330,9 +332,9 @@ public static class MissionManager
 			{
 				targetProgress++;
 			}
-			// Equality rather than >= means completion fires on the exact hit only; this path
-			// never sets completed, and only kill-type missions finish here, so timed, run and
-			// defence goals are checked elsewhere.
+			// Equality rather than >= means completion fires on the exact hit only; completing sets
+			// completed, and only kill-type missions finish here, so timed, run and defence goals
+			// are checked elsewhere.
 			if (targetProgress == missionData.missionTotalTarget && missionData.currentMissionType == MissionData.MISSION_TYPE.DESTROY_TARGET) 
 			{
 				Debug.Log ("OK");	

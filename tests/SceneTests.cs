@@ -112,4 +112,17 @@ public class SceneTests {
 		Assert.False (Scripts.interfaceScript.playPanel.activeSelf);
 		Assert.True (Scripts.interfaceScript.endPanel.activeSelf);
 	}
+
+	[Fact]
+	public void ACompletedMissionCountsNoFurtherHits()
+	{
+		LevelScripts level = Level (6);
+		MissionManager.ProcessTarget ("BOSS");
+		level.helicopter.SetActive (false);
+		MissionManager.ProcessTarget ("ZOMBIES");
+		MissionManager.ProcessTarget ("BOSS");
+		Assert.Equal (0, MissionManager._zombieKill);
+		Assert.Equal (1, MissionManager.targetProgress);
+		Assert.False (level.helicopter.activeSelf);
+	}
 }
