@@ -48,11 +48,6 @@ namespace UnityEngine
 			return component;
 		}
 
-		public T GetComponent<T> () where T : Component
-		{
-			return components.OfType<T> ().FirstOrDefault ();
-		}
-
 		private void Wake (Component _component)
 		{
 			if (!_component.awake)
