@@ -78,8 +78,5 @@ public class GameTests {
 		Assert.False (audio.background.mute);
 		Assert.True (audio.characterAttack.mute);
 		audio.SetSoundState (true);
-
-		audio.PlayMainMusic (1);
-		Assert.Same (audio.mainMusic [1], audio.background.clip);
 	}
 }

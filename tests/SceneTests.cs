@@ -61,7 +61,8 @@ public class SceneTests {
 	[Fact]
 	public void LevelLoadsTheChosenMissionAndTheFirstEquippedHero()
 	{
-		Home ();
+		// A later launch: the starter items were granted before.
+		PlayerPrefs.SetInt ("StartShop", 1);
 		GameData.EquipItem ("hero", 0, 0);
 		GameData.EquipItem ("hero", 1, 1);
 		GameData.EquipItem ("hero", 3, 1);
