@@ -26,7 +26,7 @@ public static class Example {
 				Console.WriteLine ("hero: " + hero);
 			}
 		}
-		Console.WriteLine ("background " + (level._background [1].activeSelf ? 1 : 0) + ", foreground " + (level._foreGround [1].activeSelf ? 1 : 0) + ", state " + UIState.Instance.currenState + ", play panel " + Scripts.interfaceScript.playPanel.activeSelf);
+		Console.WriteLine ("background " + (level._background [1].activeSelf ? 1 : 0) + ", foreground " + (level._foreGround [1].activeSelf ? 1 : 0) + ", state " + UIState.Instance.currentState + ", play panel " + Scripts.interfaceScript.playPanel.activeSelf);
 
 		for (int i = 1; i < _args.Length; i++)
 		{
@@ -132,7 +132,7 @@ public static class Example {
 
 	static void PrintHome(HomeManager _home)
 	{
-		Console.WriteLine ("home: state " + UIState.Instance.currenState + ", loader " + _home.loadingBar.activeSelf + " bar " + _home.fullBar.fillAmount + ", top menu " + _home.topMenu.activeSelf + ", map menu " + _home.mapMenu.activeSelf);
+		Console.WriteLine ("home: state " + UIState.Instance.currentState + ", loader " + _home.loadingBar.activeSelf + " bar " + _home.fullBar.fillAmount + ", top menu " + _home.topMenu.activeSelf + ", map menu " + _home.mapMenu.activeSelf);
 		Console.WriteLine ("coins " + GameData.GetCoin () + ", cash " + GameData.GetCash () + ", gun 0 bought " + GameData.GetItemStatus ("gun", 0) + " equipped " + GameData.GetEquipItemStatus ("gun", 0) + ", hero 0 bought " + GameData.GetItemStatus ("hero", 0) + " equipped " + GameData.GetEquipItemStatus ("hero", 0));
 	}
 }

@@ -49,7 +49,7 @@ public class HomeManager : MonoBehaviour {
 	{
 		// The loader bar shows only on first entry; later returns to home skip straight to the
 		// menus.
-		if (UIState.Instance.currenState == UIState.UI_STATE.LOADER) {
+		if (UIState.Instance.currentState == UIState.UI_STATE.LOADER) {
 			loadingBar.SetActive (true);
 			StartCoroutine (LoadMenu (5f));
 		} else 
@@ -77,7 +77,7 @@ public class HomeManager : MonoBehaviour {
 
 	void ActiveMenu()
 	{
-		UIState.Instance.currenState = UIState.UI_STATE.HOME;
+		UIState.Instance.currentState = UIState.UI_STATE.HOME;
 		loadingBar.SetActive (false);
 		topMenu.SetActive (true);
 		mapMenu.SetActive (true);

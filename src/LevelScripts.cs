@@ -30,7 +30,7 @@ public class LevelScripts : MonoBehaviour {
 
 		// Must be set before Start, where other scripts reach this level through Scripts.
 		Scripts.levelScript = this;
-		UIState.Instance.currenState = UIState.UI_STATE.GAMEPLAY;
+		UIState.Instance.currentState = UIState.UI_STATE.GAMEPLAY;
 		MissionManager.LoadMissionProgress (PlayerPrefs.GetInt ("CurrentMission"));
 		// Two background and foreground sets alternate by mission parity: odd missions use index
 		// 1, even ones index 0.

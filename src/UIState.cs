@@ -14,5 +14,5 @@ public class UIState {
 	private static UIState instance = new UIState ();
 	public static UIState Instance { get { return instance; } }
 
-	public UI_STATE currenState = UI_STATE.LOADER;
+	public UI_STATE currentState = UI_STATE.LOADER;
 }

@@ -9,7 +9,7 @@ public class SceneTests {
 	public SceneTests()
 	{
 		PlayerPrefs.DeleteAll ();
-		UIState.Instance.currenState = UIState.UI_STATE.LOADER;
+		UIState.Instance.currentState = UIState.UI_STATE.LOADER;
 		Engine.LoadScene ();
 	}
 
@@ -41,7 +41,7 @@ public class SceneTests {
 		Assert.Same (AudioManager.Instance.mainMusic [0], AudioManager.Instance.background.clip);
 		Assert.Equal (1f, home.fullBar.fillAmount, 3);
 		Assert.False (home.loadingBar.activeSelf);
-		Assert.Equal (UIState.UI_STATE.HOME, UIState.Instance.currenState);
+		Assert.Equal (UIState.UI_STATE.HOME, UIState.Instance.currentState);
 		Assert.True (home.topMenu.activeSelf);
 		Assert.True (home.mapMenu.activeSelf);
 	}
@@ -75,7 +75,7 @@ public class SceneTests {
 		Assert.False (level._background [0].activeSelf);
 		Assert.True (Scripts.interfaceScript.playPanel.activeSelf);
 		Assert.Same (AudioManager.Instance.mainMusic [1], AudioManager.Instance.background.clip);
-		Assert.Equal (UIState.UI_STATE.GAMEPLAY, UIState.Instance.currenState);
+		Assert.Equal (UIState.UI_STATE.GAMEPLAY, UIState.Instance.currentState);
 	}
 
 	[Fact]
